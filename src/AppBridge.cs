@@ -50,6 +50,7 @@ public class AppBridge : MonoBehaviour
         if(levelMapping == null)
         {
             Debug.LogError("Can't find level : " + levelData.level);
+            isLevelLoading = false;
             yield break;
         }
         SceneManager.LoadSceneAsync(levelMapping.levelName);

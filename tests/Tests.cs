@@ -30,8 +30,7 @@ public class Tests
         var errors = new StringWriter { NewLine = "\n" };
         Console.SetError(errors);
         var loaded = new List<string>();
-        Open(loaded.Add, "", Request(1, "x"), Request(0, "y"));
-        Open(loaded.Add, Request(7, ""));
+        Open(loaded.Add, "", Request(7, ""), Request(1, "x"), Request(0, "y"));
         Assert.Equal("deserialize data error!\nCan't find level : 7\n", errors.ToString());
         Assert.Equal(new[] { "media" }, loaded);
         Assert.Equal("x", AppBridge._levelData.data);
